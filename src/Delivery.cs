@@ -1,7 +1,6 @@
 using RegentZip;
 using Torvoza.Plugin.Agent.PluginService;
 using Torvoza.Eip;
-using Torvoza.Fgs.Agent;
 using Torvoza.Core;
 
 namespace Torvoza.Plugin.Agent
@@ -33,8 +32,8 @@ namespace Torvoza.Plugin.Agent
             BusinessCommon.AddFilter("DeliveryID", DeliveryID, 1, dsFilter.Tables[0]);
             BusinessCommon.AddFilter("notpureceipt", "1", dsFilter.Tables[0]);
             BusinessCommon.AddFilter("warehouse_no", warehouseNo, dsFilter.Tables[0]);
-            // Uses the Fgs agent's Generic. Rows is read without a null check.
-            System.Data.DataTable warehouse = Torvoza.Fgs.Agent.Generic.SelectTableDataByID("Warehouse", "AccountCustomer_ID,ChannelID", "Warehouse_No", warehouseNo);
+            // Rows is read without a null check.
+            System.Data.DataTable warehouse = Generic.SelectTableDataByID("Warehouse", "AccountCustomer_ID,ChannelID", "Warehouse_No", warehouseNo);
             if (warehouse.Rows.Count > 0)
             {
                 // Also matches records with the same account customer and the same channel parent.

@@ -4,8 +4,6 @@ using Torvoza.Plugin.Agent.PluginService;
 using Torvoza.Eip;
 using Torvoza.Core;
 
-using Torvoza.Fgs.Agent;
-
 namespace Torvoza.Plugin.Agent
 {
     /// <summary>
@@ -30,9 +28,8 @@ namespace Torvoza.Plugin.Agent
             BusinessCommon.AddFilter("PuReturnID", PuReturnID, 1, dsFilter.Tables[0]);
 
             BusinessCommon.AddFilter("Customer_ID", customer_id, 1, dsFilter.Tables[0]);
-            // This uses the Fgs agent's Generic, not this namespace's Generic. Rows is read
-            // without a null check.
-            DataTable customer = Torvoza.Fgs.Agent.Generic.SelectTableDataByID("Customer", "AccountCustomer_ID", "Customer_ID", customer_id);
+            // Rows is read without a null check.
+            DataTable customer = Generic.SelectTableDataByID("Customer", "AccountCustomer_ID", "Customer_ID", customer_id);
             if (customer.Rows.Count > 0)
             {
                 // Also matches records that share this customer's account customer.
