@@ -15,9 +15,9 @@ namespace Torvoza.Plugin.Agent.Report
         private static Property[] GetLocaleString(string moduleId)
         {
             string localeId = Regent.Report.Define.ReportHelper.Locale;
-            // Plain concatenation, so BaseDirectory must end with a separator for the path to
-            // resolve.
-            string localeFile = AppDomain.CurrentDomain.BaseDirectory + "tn_locale.XML";
+            // BaseDirectory may lack the trailing separator (a test runner's domain), so the path is
+            // combined rather than concatenated.
+            string localeFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tn_locale.XML");
             Property[] locStr = new Property[0];
 
             if (File.Exists(localeFile))
