@@ -25,6 +25,8 @@ namespace Example
             Console.WriteLine("Saved warehouse: " + string.Join(", ", Warehouse.SelectByID(no).Tables[0].Rows[0].ItemArray));
             DataTable lookup = Generic.SelectTableDataByID("Warehouse", "AccountCustomer_ID,ChannelID", "Warehouse_No", no);
             Console.WriteLine("Lookup: " + string.Join(", ", lookup.Rows[0].ItemArray));
+            Console.WriteLine("Save with isModify of a warehouse not stored: " + Warehouse.Save(ds, true, "W-NONE", "U01"));
+            Console.WriteLine("Lookup of an unknown number, rows: " + Generic.SelectTableDataByID("Warehouse", "AccountCustomer_ID,ChannelID", "Warehouse_No", "W-NONE").Rows.Count);
         }
     }
 }

@@ -26,12 +26,7 @@ namespace Torvoza.Plugin.Agent.Tests
 
         private static DataSet Customers(params string[] ids)
         {
-            DataSet ds = Set("Customer", "Customer_ID");
-            foreach (string id in ids)
-            {
-                ds.Tables[0].Rows.Add(id);
-            }
-            return ds;
+            return Keys("Customer", "Customer_ID", ids);
         }
 
         [Fact]

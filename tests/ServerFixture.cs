@@ -67,6 +67,14 @@ namespace Torvoza.Plugin.Agent.Tests
             return ds;
         }
 
+        /// <summary>
+        /// A set of one string column, one row a value.
+        /// </summary>
+        public static DataSet Keys(string table, string column, params string[] values)
+        {
+            return Set(table, column, values.Select(v => new object[] { v }).ToArray());
+        }
+
         public static string[] Column(DataTable t, string column)
         {
             return t.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[column])).OrderBy(v => v).ToArray();

@@ -11,12 +11,7 @@ namespace Torvoza.Plugin.Agent.Tests
     {
         private static DataSet Orders(params string[] ids)
         {
-            DataSet ds = Set("Sorting", "SortingID");
-            foreach (string id in ids)
-            {
-                ds.Tables[0].Rows.Add(id);
-            }
-            return ds;
+            return Keys("Sorting", "SortingID", ids);
         }
 
         [Fact]
