@@ -756,9 +756,7 @@ namespace PluginServer
         [WebMethod]
         public byte[] GetReportData(string locale, string module, string operatorNo, bool onlySchema, byte[] filter, bool right, string extWhere)
         {
-            int hr = 0;
-            string errDesc = "";
-            if (Module(module, ref hr, ref errDesc) == null)
+            if (T(module) == null)
             {
                 return null;
             }
