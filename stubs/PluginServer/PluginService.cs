@@ -208,17 +208,11 @@ namespace PluginServer
         /// <summary>
         /// 删除未过账的单据
         /// </summary>
-        private static int DeleteBill(string table, string key, string no, params string[] details)
+        private static int DeleteBill(string table, string key, string no)
         {
-            if (!Rows(table, key, Is(no), "Posted", "0").Any())
-            {
-                return 0;
-            }
-            foreach (string name in details.Concat(new[] { table }))
-            {
-                Remove(name, Rows(name, key, Is(no)));
-            }
-            return 1;
+            List<DataRow> rows = Rows(table, key, Is(no), "Posted", "0");
+            Remove(table, rows);
+            return rows.Count > 0 ? 1 : 0;
         }
 
         /// <summary>
