@@ -49,6 +49,9 @@ namespace Torvoza.Plugin.Agent.Tests
             Assert.True(t.Rows.Count >= 2);
             Assert.All(t.Rows.Cast<DataRow>(), r => Assert.Equal(false, r[" "]));
             Assert.Null(t.GetChanges());
+            DataTable schema = ReportBusiness.GetReportDataSet("Warehouse", true, true, ref selected).Tables[0];
+            Assert.Equal(" ", schema.Columns[0].ColumnName);
+            Assert.Empty(schema.Rows);
             Exception e = Assert.Throws<Exception>(() => ReportBusiness.GetReportDataSet("NoSuchModule", false, true, ref selected));
             Assert.Contains("NoSuchModule", e.Message);
         }

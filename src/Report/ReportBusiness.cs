@@ -39,8 +39,8 @@ namespace Torvoza.Plugin.Agent.Report
             ds = serv.GetModuleBaseDataSet(module
                 , Regent.Report.Define.ReportHelper.Locale
                 , Regent.Report.Define.ReportHelper.Operator
-                , false
-                , true
+                , onlySchema
+                , right
                 , ref hr
                 , ref errDesc
                 );
