@@ -27,35 +27,39 @@ namespace Torvoza.Plugin.Agent.Report
                 // Clearing the resolver stops the reader from fetching external DTDs or entities
                 // named in the file.
                 xmlr.XmlResolver = null;
-                ds.ReadXml(xmlr);
-                DataTable dt = null;
-
-                if (ds.Tables.Contains(moduleId))
+                try
                 {
-                    dt = ds.Tables[moduleId];
+                    ds.ReadXml(xmlr);
+                    DataTable dt = null;
 
-                    // With zero rows the empty array from above is kept, so callers can always
-                    // iterate the result.
-                    if (dt.Rows.Count >= 1)
+                    if (ds.Tables.Contains(moduleId))
                     {
-                        locStr = new Property[dt.Rows.Count];
-                    }
+                        dt = ds.Tables[moduleId];
 
-                    for (int i = 0; i < dt.Rows.Count; i++)
-                    {
-                        locStr[i] = new Property();
-                        locStr[i].key = dt.Rows[i]["id"];
-                        // Values come from the column named by the current locale; a locale with
-                        // no matching column makes this indexer throw.
-                        locStr[i].value = dt.Rows[i][localeId];
+                        // With zero rows the empty array from above is kept, so callers can always
+                        // iterate the result.
+                        if (dt.Rows.Count >= 1)
+                        {
+                            locStr = new Property[dt.Rows.Count];
+                        }
+
+                        for (int i = 0; i < dt.Rows.Count; i++)
+                        {
+                            locStr[i] = new Property();
+                            locStr[i].key = dt.Rows[i]["id"];
+                            // Values come from the column named by the current locale; a locale with
+                            // no matching column makes this indexer throw.
+                            locStr[i].value = dt.Rows[i][localeId];
+                        }
                     }
                 }
-
-                if (xmlr != null)
+                finally
                 {
-                    // The reader is only closed after a successful read; if ReadXml throws, it
-                    // stays open.
-                    xmlr.Close();
+                    // Closed in every case, also when ReadXml or the locale indexer throws.
+                    if (xmlr != null)
+                    {
+                        xmlr.Close();
+                    }
                 }
             }
 
