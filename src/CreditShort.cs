@@ -62,8 +62,7 @@ namespace Torvoza.Plugin.Agent
         /// </summary>
         public static int DeleteByID(string creditShortNo, string userNo)
         {
-            int rtn = Service.GetPluginService().CreditShortDeleteByID(creditShortNo, userNo);
-            return rtn;
+            return Service.GetPluginService().CreditShortDeleteByID(creditShortNo, userNo);
         }
         #endregion
 
@@ -108,9 +107,7 @@ namespace Torvoza.Plugin.Agent
         public static DataSet GetPrintDataByID(string creditShortNo)
         {
             byte[] bData = Service.GetPluginService().CreditShortGetPrintDataByID(creditShortNo);
-
-            DataSet ds = ZIP.DecompressDS(bData);
-            return ds;
+            return ZIP.DecompressDS(bData);
         }
         #endregion
 
@@ -209,8 +206,7 @@ namespace Torvoza.Plugin.Agent
         public static DataSet GetNotExecData(string customer_id, DateTime date)
         {
             byte[] data = Service.GetPluginService().CreditShortGetNotExecData(customer_id, date);
-            DataSet ds = ZIP.DecompressDS(data);
-            return ds;
+            return ZIP.DecompressDS(data);
         }
         /// <summary>
         /// 查询当前客户缺省方案是否存在为过账的数据
@@ -223,8 +219,7 @@ namespace Torvoza.Plugin.Agent
             // call is made.
             DateTime date = DateTime.Now;
             byte[] data = Service.GetPluginService().CreditShortGetNotExecData(customer_id, date);
-            DataSet ds = ZIP.DecompressDS(data);
-            return ds;
+            return ZIP.DecompressDS(data);
         }
         /// <summary>
         /// 批量更新客户缺省方案状态

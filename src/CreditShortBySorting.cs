@@ -66,8 +66,7 @@ namespace Torvoza.Plugin.Agent
         {
             // Returns the whole set, not just the first table.
             byte[] ds = Service.GetPluginService().CreditShortBySortingSelectByID(CreditShortBySortingNo);
-            DataSet c = ZIP.DecompressDS(ds);
-            return c;
+            return ZIP.DecompressDS(ds);
         }
 
         /// <summary>
@@ -102,8 +101,7 @@ namespace Torvoza.Plugin.Agent
         {
             // The data set is compressed before sending; the service's result string is returned
             // unchanged.
-            string ret = Service.GetPluginService().CreditShortBySortingSave(ZIP.CompressDS(ds), isModify, CreditShortBySortingNo, userNo);
-            return ret;
+            return Service.GetPluginService().CreditShortBySortingSave(ZIP.CompressDS(ds), isModify, CreditShortBySortingNo, userNo);
         }
 
         /// <summary>
@@ -147,8 +145,7 @@ namespace Torvoza.Plugin.Agent
         {
             // Returns the whole decompressed set.
             byte[] zData = Service.GetPluginService().CreditShortBySortingGetPrintDataByID(CreditShortBySortingNo);
-            DataSet ds = ZIP.DecompressDS(zData);
-            return ds;
+            return ZIP.DecompressDS(zData);
         }
         #endregion
 
@@ -218,8 +215,7 @@ namespace Torvoza.Plugin.Agent
         public static DataSet GetNotExecData(string customer_id, DateTime date)
         {
             byte[] ds = Service.GetPluginService().CreditShortBySortingGetNotExecData(customer_id, date);
-            DataSet c = ZIP.DecompressDS(ds);
-            return c;
+            return ZIP.DecompressDS(ds);
         }
         /// <summary>
         /// 取得待运费冲减的记录
@@ -230,8 +226,7 @@ namespace Torvoza.Plugin.Agent
             // Uses the local current time as the date, time of day included.
             DateTime date = System.DateTime.Now;
             byte[] ds = Service.GetPluginService().CreditShortBySortingGetNotExecData(customer_id, date);
-            DataSet c = ZIP.DecompressDS(ds);
-            return c;
+            return ZIP.DecompressDS(ds);
         }
         #endregion
 

@@ -52,8 +52,7 @@ namespace Torvoza.Plugin.Agent
         public static string Save(DataSet ds, bool isModify, string vip, bool autoNo, string userNo)
         {
             // autoNo is passed so the service can decide whether to assign the number.
-            string ret1 = Service.GetPluginService().CustomerVipSave(ZipService.CompressFromDataSet(ds), isModify, vip, autoNo, userNo);
-            return ret1;
+            return Service.GetPluginService().CustomerVipSave(ZipService.CompressFromDataSet(ds), isModify, vip, autoNo, userNo);
         }
 
         /// <summary>

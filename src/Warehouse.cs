@@ -21,8 +21,7 @@ namespace Torvoza.Plugin.Agent
         {
             // The data set is compressed before the call and the service's result string is passed
             // back unchanged.
-            string ret = Service.GetPluginService().WarehouseSave(ZIP.CompressDS(ds), isModify, warehouse_No, userNo);
-            return ret;
+            return Service.GetPluginService().WarehouseSave(ZIP.CompressDS(ds), isModify, warehouse_No, userNo);
         }
 
         /// <summary>
@@ -33,8 +32,7 @@ namespace Torvoza.Plugin.Agent
             // No null check here: a null reply goes straight to DecompressDS, unlike the guarded
             // helpers.
             byte[] ds = Service.GetPluginService().WarehouseSelectByID(warehouseNo);
-            DataSet c = ZIP.DecompressDS(ds);
-            return c;
+            return ZIP.DecompressDS(ds);
         }
         #endregion
     }
