@@ -16,9 +16,9 @@ namespace Torvoza.Plugin.Agent
         public static System.Data.DataTable SortingSearchContainsChannel(DataSet dsFindCondition)
         {
             // Assumes a non-null reply with at least one table.
-            byte[] ds = Service.GetPluginService().SortingSearchContainsChannel(ZIP.CompressDS(dsFindCondition));
-            DataSet c = ZIP.DecompressDS(ds);
-            return c.Tables[0];
+            byte[] bData = Service.GetPluginService().SortingSearchContainsChannel(ZIP.CompressDS(dsFindCondition));
+            DataSet dsReturn = ZIP.DecompressDS(bData);
+            return dsReturn.Tables[0];
         }
         #endregion
     }

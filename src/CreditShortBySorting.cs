@@ -65,8 +65,8 @@ namespace Torvoza.Plugin.Agent
         public static DataSet SelectByID(string CreditShortBySortingNo)
         {
             // Returns the whole set, not just the first table.
-            byte[] ds = Service.GetPluginService().CreditShortBySortingSelectByID(CreditShortBySortingNo);
-            return ZIP.DecompressDS(ds);
+            byte[] bData = Service.GetPluginService().CreditShortBySortingSelectByID(CreditShortBySortingNo);
+            return ZIP.DecompressDS(bData);
         }
 
         /// <summary>
@@ -112,9 +112,9 @@ namespace Torvoza.Plugin.Agent
         public static System.Data.DataTable Find(DataSet dsFindCondition)
         {
             // The condition is compressed without a null check.
-            byte[] ds = Service.GetPluginService().CreditShortBySortingFind(ZIP.CompressDS(dsFindCondition));
-            DataSet c = ZIP.DecompressDS(ds);
-            return c.Tables[0];
+            byte[] bData = Service.GetPluginService().CreditShortBySortingFind(ZIP.CompressDS(dsFindCondition));
+            DataSet dsReturn = ZIP.DecompressDS(bData);
+            return dsReturn.Tables[0];
         }
 
         /// <summary>
@@ -158,9 +158,9 @@ namespace Torvoza.Plugin.Agent
         {
             // This is the first step of automatic generation; its customers feed GetExecBill,
             // GetConflictBill and Exec.
-            byte[] ds = Service.GetPluginService().CreditShortBySortingGetExecCust(date, userNo);
-            DataSet c = ZIP.DecompressDS(ds);
-            return c.Tables[0];
+            byte[] bData = Service.GetPluginService().CreditShortBySortingGetExecCust(date, userNo);
+            DataSet dsReturn = ZIP.DecompressDS(bData);
+            return dsReturn.Tables[0];
         }
         /// <summary>
         /// 获取适用执行的单
@@ -170,9 +170,9 @@ namespace Torvoza.Plugin.Agent
         public static DataTable GetExecBill(DataSet dsCust, DateTime date)
         {
             // The customer set is compressed and sent along with the date.
-            byte[] ds = Service.GetPluginService().CreditShortBySortingGetExecBill(ZIP.CompressDS(dsCust), date);
-            DataSet c = ZIP.DecompressDS(ds);
-            return c.Tables[0];
+            byte[] bData = Service.GetPluginService().CreditShortBySortingGetExecBill(ZIP.CompressDS(dsCust), date);
+            DataSet dsReturn = ZIP.DecompressDS(bData);
+            return dsReturn.Tables[0];
         }
         /// <summary>
         /// 获取冲突的单
@@ -182,9 +182,9 @@ namespace Torvoza.Plugin.Agent
         public static DataTable GetConflictBill(DataSet dsCust, DateTime date)
         {
             // This takes the same input as GetExecBill but returns the conflicting bills instead.
-            byte[] ds = Service.GetPluginService().CreditShortBySortingGetConflictBill(ZIP.CompressDS(dsCust), date);
-            DataSet c = ZIP.DecompressDS(ds);
-            return c.Tables[0];
+            byte[] bData = Service.GetPluginService().CreditShortBySortingGetConflictBill(ZIP.CompressDS(dsCust), date);
+            DataSet dsReturn = ZIP.DecompressDS(bData);
+            return dsReturn.Tables[0];
         }
         /// <summary>
         /// 执行执行
@@ -214,8 +214,8 @@ namespace Torvoza.Plugin.Agent
         /// <param name="date">日期</param>
         public static DataSet GetNotExecData(string customer_id, DateTime date)
         {
-            byte[] ds = Service.GetPluginService().CreditShortBySortingGetNotExecData(customer_id, date);
-            return ZIP.DecompressDS(ds);
+            byte[] bData = Service.GetPluginService().CreditShortBySortingGetNotExecData(customer_id, date);
+            return ZIP.DecompressDS(bData);
         }
         /// <summary>
         /// 取得待运费冲减的记录
@@ -225,8 +225,8 @@ namespace Torvoza.Plugin.Agent
         {
             // Uses the local current time as the date, time of day included.
             DateTime date = System.DateTime.Now;
-            byte[] ds = Service.GetPluginService().CreditShortBySortingGetNotExecData(customer_id, date);
-            return ZIP.DecompressDS(ds);
+            byte[] bData = Service.GetPluginService().CreditShortBySortingGetNotExecData(customer_id, date);
+            return ZIP.DecompressDS(bData);
         }
         #endregion
 

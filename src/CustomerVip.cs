@@ -34,11 +34,11 @@ namespace Torvoza.Plugin.Agent
         public static DataSet SelectByID(string vip)
         {
             // A null reply is passed back as null.
-            byte[] ds = Service.GetPluginService().CustomerVipSelectByID(vip);
-            if (ds == null)
+            byte[] bData = Service.GetPluginService().CustomerVipSelectByID(vip);
+            if (bData == null)
                 return null;
 
-            return ZipService.Decompress2DataSet(ds);
+            return ZipService.Decompress2DataSet(bData);
         }
 
         /// <summary>

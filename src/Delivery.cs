@@ -40,16 +40,16 @@ namespace Torvoza.Plugin.Agent
                 BusinessCommon.AddFilter("sameaccountreceive", warehouse.Rows[0]["AccountCustomer_ID"], dsFilter.Tables[0]);
                 BusinessCommon.AddFilter("sameparentreceive", warehouse.Rows[0]["ChannelID"], dsFilter.Tables[0]);
             }
-            byte[] ds = null;
+            byte[] bFilterData = null;
             #endregion
 
             // dsFilter has already been used above, so this check does not guard it.
             if (dsFilter != null)
             {
-                ds = ZIP.CompressDS(dsFilter);
+                bFilterData = ZIP.CompressDS(dsFilter);
             }
 
-            byte[] findData = Service.GetPluginService().DeliveryFind(ds);
+            byte[] findData = Service.GetPluginService().DeliveryFind(bFilterData);
             if (findData == null)
             {
                 return null;

@@ -36,14 +36,14 @@ namespace Torvoza.Plugin.Agent
                 BusinessCommon.AddFilter("sameaccountreceive", customer.Rows[0]["AccountCustomer_ID"], dsFilter.Tables[0]);
             }
 
-            byte[] pc = null;
+            byte[] bFilterData = null;
             // dsFilter is already dereferenced above, so this check cannot prevent a null failure.
             if (dsFilter != null)
             {
-                pc = ZIP.CompressDS(dsFilter);
+                bFilterData = ZIP.CompressDS(dsFilter);
             }
 
-            byte[] findData = Service.GetPluginService().PuReturnFind(pc);
+            byte[] findData = Service.GetPluginService().PuReturnFind(bFilterData);
             if (findData == null)
             {
                 return null;

@@ -22,9 +22,9 @@ namespace Torvoza.Plugin.Agent
         {
             // There is no null check on the reply or the set, and Tables[0] assumes the service
             // always sends at least one table.
-            byte[] ds = Service.GetPluginService().SortingSelectReceivableData(customer_ID, date, sortingID);
-            DataSet c = ZIP.DecompressDS(ds);
-            return c.Tables[0];
+            byte[] bData = Service.GetPluginService().SortingSelectReceivableData(customer_ID, date, sortingID);
+            DataSet dsReturn = ZIP.DecompressDS(bData);
+            return dsReturn.Tables[0];
         }
 
         /// <summary>
@@ -38,9 +38,9 @@ namespace Torvoza.Plugin.Agent
         {
             // This works the same way as SelectReceivableData but calls the Ex service method; the
             // same first-table assumption applies.
-            byte[] ds = Service.GetPluginService().SortingSelectReceivableDataEx(customer_ID, date, sortingID);
-            DataSet c = ZIP.DecompressDS(ds);
-            return c.Tables[0];
+            byte[] bData = Service.GetPluginService().SortingSelectReceivableDataEx(customer_ID, date, sortingID);
+            DataSet dsReturn = ZIP.DecompressDS(bData);
+            return dsReturn.Tables[0];
         }
         #endregion
     }

@@ -54,17 +54,17 @@ namespace Torvoza.Plugin.Agent
                 return null;
             DataSet dsReturn = ZIP.DecompressDS(bData);
 
-            DataTable dtTemple = dsReturn.Tables[0];
-            DataTable dtTemple1 = dsReturn.Tables[1];
+            DataTable dtVipGrade = dsReturn.Tables[0];
+            DataTable dtVipGradeUpPolicy = dsReturn.Tables[1];
 
-            dtTemple.TableName = "VipGrade";
-            dtTemple1.TableName = "VipGradeUpPolicy";
+            dtVipGrade.TableName = "VipGrade";
+            dtVipGradeUpPolicy.TableName = "VipGradeUpPolicy";
             // 将添加进去的表拷贝一份传出
             DataSet ds = new DataSet();
             // The tables are copied into a new DataSet because a DataTable cannot belong to two
             // DataSets at once.
-            ds.Tables.Add(dtTemple.Copy());
-            ds.Tables.Add(dtTemple1.Copy());
+            ds.Tables.Add(dtVipGrade.Copy());
+            ds.Tables.Add(dtVipGradeUpPolicy.Copy());
 
             return ds;
         }

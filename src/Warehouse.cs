@@ -31,8 +31,8 @@ namespace Torvoza.Plugin.Agent
         {
             // No null check here: a null reply goes straight to DecompressDS, unlike the guarded
             // helpers.
-            byte[] ds = Service.GetPluginService().WarehouseSelectByID(warehouseNo);
-            return ZIP.DecompressDS(ds);
+            byte[] bData = Service.GetPluginService().WarehouseSelectByID(warehouseNo);
+            return ZIP.DecompressDS(bData);
         }
         #endregion
     }
